@@ -1,0 +1,36 @@
+namespace Savegame_Manager_3.Properties {
+    
+    
+    public class Settings : global::System.Configuration.ApplicationSettingsBase {
+		private static Settings m_Value;
+
+		public static Settings Value
+		{
+			get
+			{
+				if (m_Value == null)
+				{
+					System.Threading.Monitor.Enter(m_SyncObject);
+					if (m_Value == null)
+					{
+						try
+						{
+							m_Value = new Settings();
+						}
+						finally
+						{
+							System.Threading.Monitor.Exit(m_SyncObject);
+						}
+					}
+				}
+				return m_Value;
+			}
+		}
+
+		public Settings()
+		{
+		}
+
+		private static object m_SyncObject = new object();
+	}
+}
