@@ -137,6 +137,7 @@ namespace Savegame_Manager_3
             this.lstUsers.Name = "lstUsers";
             this.lstUsers.Size = new System.Drawing.Size(143, 108);
             this.lstUsers.TabIndex = 13;
+            this.lstUsers.SelectedIndexChanged += new System.EventHandler(this.lstUsers_SelectedIndexChanged);
             // 
             // txtUserLoaded
             // 
