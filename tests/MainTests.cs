@@ -122,6 +122,7 @@ public class MainTests : UiTest
     {
         Directory.CreateDirectory(Path.Combine(backup, "bob"));
         File.WriteAllText(Path.Combine(backup, "bob", "bob.sav"), "bob");
+        new SMConfig("Doom").addUser("carol");
         var main = ChooseGame();
         Select(main, "lstUsers", "bob");
         Click(main, "btnLoadUser");
@@ -133,9 +134,6 @@ public class MainTests : UiTest
         Assert.Equal(new[] { "bob.sav" }, Items(main, "lstFiles").Select(Path.GetFileName));
 
         // A user without a backup folder yet gets an empty one, and so an empty savegame folder.
-        new SMConfig("Doom").addUser("carol");
-        Answering(() => Select(main, "lstGames", null));
-        Answering(() => Select(main, "lstGames", "Doom"));
         Select(main, "lstUsers", "carol");
         Click(main, "btnLoadUser");
         Assert.True(File.Exists(Path.Combine(backup, "bob", "bob.sav")));
