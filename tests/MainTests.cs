@@ -142,12 +142,20 @@ public class MainTests : UiTest
     }
 
     [Fact]
-    public void LoadingTheLoadedUserIsRefused()
+    public void LoadingTheLoadedUserOrNoUserIsRefused()
     {
         var main = ChooseGame();
         Click(main, "btnLoadUser");
 
         Assert.Equal(new[] { "Can't load a character that's already loaded!" }, Messages);
+        Assert.True(File.Exists(Path.Combine(save, "alice.sav")));
+
+        // A current user who is not in the list leaves no user selected: Load User does nothing.
+        new SMConfig("Doom").CurrentUser = "carol";
+        main = Open(new FormMain());
+        Answering(() => Select(main, "lstGames", "Doom"));
+        Click(main, "btnLoadUser");
+        Assert.Single(Messages);
         Assert.True(File.Exists(Path.Combine(save, "alice.sav")));
     }
 

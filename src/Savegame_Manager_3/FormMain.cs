@@ -241,6 +241,12 @@ namespace Savegame_Manager_3
 
         private void btnLoadUser_Click(object sender, EventArgs e)
         {
+            // With no user selected (the current user is not in the list) there is nothing to load.
+            if (lstUsers.SelectedItem == null)
+            {
+                return;
+            }
+
             // Loading the player who is already active is refused. Otherwise Backup would move the
             // save folder into that same player's backup and straight back.
             if (txtUserLoaded.Text != lstUsers.SelectedItem.ToString())
@@ -289,10 +295,14 @@ namespace Savegame_Manager_3
 
         private void lstGames_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // Items.Clear fires this handler with no game selected.
+            if (lstGames.SelectedItem == null)
+            {
+                return;
+            }
+
             try
             {
-                // Any exception here is swallowed, including a null SelectedItem when Items.Clear
-                // fires this handler.
                 if (RunCheck(lstGames.SelectedItem.ToString()))
                 {
                     this.LoadVariables(lstGames.SelectedItem.ToString());
@@ -302,8 +312,9 @@ namespace Savegame_Manager_3
                     ForceConfiguration();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("Couldn't load the game! " + ex.Message);
             }
         }
 
@@ -326,7 +337,7 @@ namespace Savegame_Manager_3
 
         private void lstUsers_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (lstUsers.SelectedItem.ToString() == txtUserLoaded.Text)
+            if (lstUsers.SelectedItem == null || lstUsers.SelectedItem.ToString() == txtUserLoaded.Text)
             {
                 btnLoadUser.Enabled = false;
             }
