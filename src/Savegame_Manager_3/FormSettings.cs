@@ -238,7 +238,7 @@ namespace Savegame_Manager_3
             if (txtSavegameDir.Text != "" && txtBackupDir.Text != "")
             {
                 // 2 roots in 1 tree are not allowed
-                if (txtSavegameDir.Text == txtBackupDir.Text)
+                if (string.Equals(txtSavegameDir.Text.TrimEnd('\\'), txtBackupDir.Text.TrimEnd('\\'), StringComparison.OrdinalIgnoreCase))
                 {
                     MessageBox.Show("Can't have the backup directory the same as the savegame directory!");
                     working = false;
@@ -265,16 +265,25 @@ namespace Savegame_Manager_3
         }
 
         /// <summary>
-        /// The catch covers selection being cleared, for example after a game is removed.
+        /// This fires with no game selected when the selection is cleared, for example after a game
+        /// is removed.
         /// </summary>
         private void lstGames_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (lstGames.SelectedItem == null)
+            {
+                return;
+            }
+
             try
             {
                 var section = lstGames.SelectedItem.ToString();
                 LoadVariables(section);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Couldn't load the game! " + ex.Message);
+            }
         }
 
         private void btnSavegameBrowse_Click(object sender, EventArgs e)
