@@ -64,9 +64,7 @@ public class SMConfig
             }
             else
             {
-                String[] data2 = data.Split(new Char[] { '|' });
-                
-                return data2;
+                return data.Split(new Char[] { '|' });
             }
         }
     }
@@ -132,9 +130,7 @@ public class SMConfig
             }
             else
             {
-                String[] data2 = data.Split(new Char[] { '|' });
-                
-                return data2;
+                return data.Split(new Char[] { '|' });
             }
         }
     }
