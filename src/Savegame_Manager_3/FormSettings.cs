@@ -61,7 +61,7 @@ namespace Savegame_Manager_3
             // Make sure they didn't type an empty string
             if (txtAddUser.Text != "")
             {
-                var flag = true;
+                var isUnique = true;
 
                 // Loop through the items in the list box looking for duplicates
                 foreach (object item in lstUsers.Items)
@@ -69,12 +69,12 @@ namespace Savegame_Manager_3
                     if (txtAddUser.Text == item.ToString())
                     {
                         MessageBox.Show("Can't add multiple users of the same name! Sorry!");
-                        flag = false;
+                        isUnique = false;
                     }
                 }
 
                 // If there's no duplicates, proceed with adding the user
-                if (flag)
+                if (isUnique)
                 {
                     // The name is added to the config and to the list box together, so the two
                     // stay in step.
@@ -171,18 +171,18 @@ namespace Savegame_Manager_3
             if (txtAddGame.Text != "")
             {
                 // Crazy redundant method that's so I don't add a game that's already in there.
-                var flag = true;
+                var isUnique = true;
 
                 foreach (object item in lstGames.Items)
                 {
                     if (txtAddGame.Text == item.ToString())
                     {
                         MessageBox.Show("Can't add multiple games of the same name! Sorry!");
-                        flag = false;
+                        isUnique = false;
                     }
                 }
 
-                if (flag)
+                if (isUnique)
                 {
                     myConfig.addGame(txtAddGame.Text);
                     lstGames.Items.Add(txtAddGame.Text);
@@ -277,8 +277,7 @@ namespace Savegame_Manager_3
 
             try
             {
-                var section = lstGames.SelectedItem.ToString();
-                LoadVariables(section);
+                LoadVariables(lstGames.SelectedItem.ToString());
             }
             catch (Exception ex)
             {
